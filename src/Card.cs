@@ -17,10 +17,12 @@ namespace ChatArcade
         protected override void OnResize(EventArgs e)
         {
             int d = Math.Max(1, Radius * 2);
-            GraphicsPath p = new GraphicsPath();
-            p.AddArc(0, 0, d, d, 180, 90); p.AddArc(Width - d, 0, d, d, 270, 90);
-            p.AddArc(Width - d, Height - d, d, d, 0, 90); p.AddArc(0, Height - d, d, d, 90, 90);
-            Region = new Region(p);
+            using (GraphicsPath p = new GraphicsPath())
+            {
+                p.AddArc(0, 0, d, d, 180, 90); p.AddArc(Width - d, 0, d, d, 270, 90);
+                p.AddArc(Width - d, Height - d, d, d, 0, 90); p.AddArc(0, Height - d, d, d, 90, 90);
+                Region = new Region(p);
+            }
             base.OnResize(e);
         }
     }
